@@ -16,6 +16,6 @@ check() # name, path, status, text the body holds
 check "numeric prefix is added" "GenerateRequestID?itemID=5&prefixStr=100" 200 '"105"'
 check "zero prefix takes the item ID as tail" "GenerateRequestID?itemID=5&prefixStr=0000" 200 '"0005"'
 check "non-numeric prefix takes the item ID as tail" "GenerateRequestID?itemID=25&prefixStr=ABC99" 200 '"ABC25"'
-check "premium freight answers MockData.xml" "PremiumFrieghtRequest?tracer=T1" 200 'QP-4711'
+check "premium freight answers MockData.xml" "PremiumFrieghtRequest?tracer=T1" 200 '"ETBFDetails":{"CustomerNumber":"C1001"'
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]

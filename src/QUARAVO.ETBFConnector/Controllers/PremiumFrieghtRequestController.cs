@@ -19,7 +19,7 @@ namespace QUARAVO.ETBFConnector.Controllers
             {
                 XmlDocument doc = new XmlDocument();
                 doc.Load(System.Web.Hosting.HostingEnvironment.MapPath("~/App_Data/MockData.xml"));
-                var obj = JsonConvert.SerializeXmlNode(doc);
+                var obj = JObject.Parse(JsonConvert.SerializeXmlNode(doc));
                 return Request.CreateResponse(HttpStatusCode.OK, obj);
             }
             catch(Exception ex)
