@@ -44,8 +44,7 @@ namespace QUARAVO.ETBFConnector.Controllers
             }
             catch(Exception)
             {
-                int strLen = intStr.Length;
-                prefixStr = prefixStr.Substring(0, prefixStr.Length - strLen);
+                prefixStr = prefixStr.Substring(0, prefixStr.Length - intStr.Length);
                 return prefixStr + intStr;               
             }
         }
